@@ -1,0 +1,58 @@
+using System;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+namespace FX1.Data {
+    class WebCrawl {
+        public FX getData(FX curFX) {
+            // The pair code from sec_name is placed into the quote path with a ":CUR" suffix. Any
+            // exception from download or parsing is rethrown unchanged.
+            string url = $"http://www.bloomberg.com/quote/{curFX.sec_name}:CUR";
+            // Same reference as curFX, so the caller's record is updated in place.
+            FX fxcur = curFX;
+            try {
+                string content;   //считанное содержимое страницы
+                using (WebClient wc = new WebClient()) {  //этот класс для загрузки страница
+                    content = wc.DownloadString(url);
+                }
+
+                string tag = "div";    //открывающий тег
+                      //шаблон для поиска образца, содержащего заданный tag 
+                string pattern = $@"<{tag.Trim()} class=""price""[^>]*>(?<tegData>.+?)</{tag.Trim()}>";
+                var matches = Regex.Matches(content, pattern);
+              if (matches.Count > 0) {
+
+                    string str1 = matches[0].ToString();
+                    // Keeps only the text between the first '>' and the last '<' of the match,
+                    // which is the inner price text.
+                    str1 = str1.Substring(str1.IndexOf('>') + 1, str1.LastIndexOf('<') - str1.IndexOf('>') - 1);
+                    double outPrice = 0;
+                    // If parsing fails, px_last becomes 0 but px_time is still refreshed.
+                    double.TryParse(str1, out outPrice);
+                    fxcur.px_last = outPrice;
+                    fxcur.px_time = DateTime.Now;
+              }
+
+
+            } catch (Exception) {
+                throw;
+            }
+
+            return fxcur;
+        }
+
+        public HtmlDocument GetHtmlDocument(string html) {
+            WebBrowser webBrowser1 = new WebBrowser();
+
+            // This example suppresses any script errors.
+            webBrowser1.ScriptErrorsSuppressed = true;
+            webBrowser1.DocumentText = html;
+            webBrowser1.Document.OpenNew(true);
+            webBrowser1.Document.Write(html);
+            webBrowser1.Refresh();
+
+            return webBrowser1.Document;
+
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace FX1.Data {
                     str1 = str1.Substring(str1.IndexOf('>') + 1, str1.LastIndexOf('<') - str1.IndexOf('>') - 1);
                     double outPrice = 0;
                     // If parsing fails, px_last becomes 0 but px_time is still refreshed.
-                    double.TryParse(str1, out outPrice);
+                    double.TryParse(str1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out outPrice);
                     fxcur.px_last = outPrice;
                     fxcur.px_time = DateTime.Now;
               }

@@ -9,8 +9,6 @@ namespace FX1.Data {
             // The pair code from sec_name is placed into the quote path with a ":CUR" suffix. Any
             // exception from download or parsing is rethrown unchanged.
             string url = $"http://www.bloomberg.com/quote/{curFX.sec_name}:CUR";
-            // Same reference as curFX, so the caller's record is updated in place.
-            FX fxcur = curFX;
             try {
                 string content;   //считанное содержимое страницы
                 using (WebClient wc = new WebClient()) {  //этот класс для загрузки страница
@@ -30,8 +28,8 @@ namespace FX1.Data {
                     double outPrice = 0;
                     // If parsing fails, px_last becomes 0 but px_time is still refreshed.
                     double.TryParse(str1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out outPrice);
-                    fxcur.px_last = outPrice;
-                    fxcur.px_time = DateTime.Now;
+                    curFX.px_last = outPrice;
+                    curFX.px_time = DateTime.Now;
               }
 
 
@@ -39,7 +37,7 @@ namespace FX1.Data {
                 throw;
             }
 
-            return fxcur;
+            return curFX;
         }
 
         public HtmlDocument GetHtmlDocument(string html) {

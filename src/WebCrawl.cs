@@ -21,13 +21,13 @@ namespace FX1.Data {
                 var matches = Regex.Matches(content, pattern);
               if (matches.Count > 0) {
 
-                    string str1 = matches[0].ToString();
+                    string priceText = matches[0].ToString();
                     // Keeps only the text between the first '>' and the last '<' of the match,
                     // which is the inner price text.
-                    str1 = str1.Substring(str1.IndexOf('>') + 1, str1.LastIndexOf('<') - str1.IndexOf('>') - 1);
+                    priceText = priceText.Substring(priceText.IndexOf('>') + 1, priceText.LastIndexOf('<') - priceText.IndexOf('>') - 1);
                     double outPrice = 0;
                     // If parsing fails, px_last becomes 0 but px_time is still refreshed.
-                    double.TryParse(str1, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out outPrice);
+                    double.TryParse(priceText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out outPrice);
                     curFX.px_last = outPrice;
                     curFX.px_time = DateTime.Now;
               }
